@@ -55,5 +55,28 @@ namespace ProtocalLibComomon.Tests
 
             Assert.True(PollingScannerLogic.Instance.CheckOneScannerState(2, 10, 0));
         }
+
+        [Fact]
+        public void MtipThroughTheUServerAnswersOnlyForConnectedMxCards()
+        {
+            SelectedEquipmentManager.Instance.IsUServer = true;
+            ConnectedCards.Connect(Ip, 0, 1);
+
+            Assert.True(PollingScannerLogic.Instance.CheckOneScannerState(Card(1), EquipmentConnectionMode.MTIP, 2, 10, 0));
+            Assert.False(PollingScannerLogic.Instance.CheckOneScannerState(Card(2), EquipmentConnectionMode.MTIP, 2, 10, 0));
+            var notMx = new AbstractEquipment { IpAddress = Ip, Index = 1 };
+            Assert.False(PollingScannerLogic.Instance.CheckOneScannerState(notMx, EquipmentConnectionMode.MTIP, 2, 10, 0));
+        }
+
+        [Fact]
+        public void MtipThroughTheControllerNeedsItFoundAndReadsWithTheCardRequestOnNewHardware()
+        {
+            ConnectedCards.Connect(Ip, 0, 1);
+            ConnectedCards.HwVersionControllers.Add(Ip);
+
+            Assert.False(PollingScannerLogic.Instance.CheckOneScannerState(Card(1), EquipmentConnectionMode.MTIP, 2, 10, 0));
+            XxDeviceInfoManagerService.Instance.DeviceInfoList.Add(new XxDeviceInfo { Ip = Ip });
+            Assert.True(PollingScannerLogic.Instance.CheckOneScannerState(Card(1), EquipmentConnectionMode.MTIP, 2, 10, 0));
+        }
     }
 }
