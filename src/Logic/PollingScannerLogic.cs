@@ -16,28 +16,28 @@ namespace ProtocalLibComomon.Logic
     public class PollingScannerLogic : AbstractService<PollingScannerLogic>
     {
         public bool CheckOneScannerState(AbstractEquipment equipment, EquipmentConnectionMode equipmentConnectionMode,
-            int excutCount, int Internal = 1000, int baseTime = 1000)
+            int executeCount, int interval = 1000, int baseTime = 1000)
         {
             try
             {
                 ThreadNewUtils.Delay(baseTime);
-                bool iResult = false;
+                bool result = false;
                 switch (equipmentConnectionMode)
                 {
                     case EquipmentConnectionMode.Direct:
-                        iResult= CheckDirectScannerState(equipment, Internal, excutCount);
+                        result= CheckDirectScannerState(equipment, interval, executeCount);
                         break;
                     case EquipmentConnectionMode.CT:
-                        iResult = CheckCXScannerState(equipment, Internal, excutCount);
+                        result = CheckCXScannerState(equipment, interval, executeCount);
                         break;
                     case EquipmentConnectionMode.MTIP:
-                        iResult = CheckMXScannerState(equipment, Internal, excutCount);
+                        result = CheckMXScannerState(equipment, interval, executeCount);
                         break;
                     case EquipmentConnectionMode.MARS:
-                        iResult = CheckMarsScannerState(equipment, Internal, excutCount);
+                        result = CheckMarsScannerState(equipment, interval, executeCount);
                         break;
                 }
-                return iResult;
+                return result;
             } 
             catch
             {
@@ -49,77 +49,77 @@ namespace ProtocalLibComomon.Logic
         /// <summary>
         /// 如果不传入设备则只访问第一接受卡【调试需要】
         /// </summary>
-        public bool CheckOneScannerState(int excutCount, int Internal = 100, int baseTime = 100, AbstractEquipment equipment=null)
+        public bool CheckOneScannerState(int executeCount, int interval = 100, int baseTime = 100, AbstractEquipment equipment=null)
         {
             if (equipment!=null)
             {
-                return CheckOneScannerState(equipment, equipment.ConnectionMode , excutCount, Internal, baseTime);
+                return CheckOneScannerState(equipment, equipment.ConnectionMode , executeCount, interval, baseTime);
             }
             else
             {
                 return CheckOneScannerState(SelectedEquipmentManager.Instance.SelectedEquipmentList[0], 
-                    SelectedEquipmentManager.Instance.SelectedEquipmentConnectionMode, excutCount, Internal, baseTime);
+                    SelectedEquipmentManager.Instance.SelectedEquipmentConnectionMode, executeCount, interval, baseTime);
             }
         }
       
-        private bool CheckMXScannerState(AbstractEquipment equipment, int Internal, int excutCount)
+        private bool CheckMXScannerState(AbstractEquipment equipment, int interval, int executeCount)
         {  
             bool isSuccessResult = false;
-            while (excutCount > 0)
+            while (executeCount > 0)
             {
                 isSuccessResult = ReadMXScannerData(equipment, 33554944);
                 if (isSuccessResult == true)
                 {
                     break;
                 }
-                excutCount -= 1;
-                ThreadNewUtils.Delay(Internal);
+                executeCount -= 1;
+                ThreadNewUtils.Delay(interval);
             }
             return isSuccessResult;
         }
        
-        private bool CheckDirectScannerState(AbstractEquipment equipment, int Internal, int excutCount)
+        private bool CheckDirectScannerState(AbstractEquipment equipment, int interval, int executeCount)
         {
             bool isSuccessResult = false;
-            while (excutCount > 0)
+            while (executeCount > 0)
             {
                 isSuccessResult = ReadDirectScannerData(equipment, 160);
                 if (isSuccessResult == true)
                 {
                     break;
                 }
-                excutCount -= 1;
-                ThreadNewUtils.Delay(Internal);
+                executeCount -= 1;
+                ThreadNewUtils.Delay(interval);
             }
             return isSuccessResult;
         }
         
 
-        private bool CheckCXScannerState(AbstractEquipment equipment, int Internal, int excutCount)
+        private bool CheckCXScannerState(AbstractEquipment equipment, int interval, int executeCount)
         {
             bool isSuccessResult = false;
-            while (excutCount > 0)
+            while (executeCount > 0)
             {
                 isSuccessResult = ReadCXScannerData(equipment, 160);
                 if (isSuccessResult == true)
                 {
                     break;
                 }
-                excutCount -= 1;
-                ThreadNewUtils.Delay(Internal);
+                executeCount -= 1;
+                ThreadNewUtils.Delay(interval);
             }
             return isSuccessResult;
         }
 
-        private bool CheckMarsScannerState(AbstractEquipment equipment, int Internal, int excutCount)
+        private bool CheckMarsScannerState(AbstractEquipment equipment, int interval, int executeCount)
         {
             bool isSuccessResult = false;
-            if (excutCount * Internal % 1000 != 0)
-                excutCount = excutCount * Internal / 1000 + 1;
+            if (executeCount * interval % 1000 != 0)
+                executeCount = executeCount * interval / 1000 + 1;
             else
-                excutCount = excutCount * Internal / 1000 ;
+                executeCount = executeCount * interval / 1000 ;
 
-            while (excutCount > 0)
+            while (executeCount > 0)
             {
                 byte[] bRead;
                 isSuccessResult = LCTMarsServerProxy.Instance.ReadData(out bRead, 33554432, 16, equipment.ControllerCustomName, (byte)equipment.OutputId, (ushort)equipment.Index, 1500, "", equipment.SenderIndex);
@@ -127,7 +127,7 @@ namespace ProtocalLibComomon.Logic
                 {
                     break;
                 }
-                excutCount -= 1;
+                executeCount -= 1;
                 ThreadNewUtils.Delay(1000);
             }
             return isSuccessResult;
