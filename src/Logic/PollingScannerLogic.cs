@@ -68,7 +68,7 @@ namespace ProtocalLibComomon.Logic
             while (executeCount > 0)
             {
                 isSuccessResult = ReadMXScannerData(equipment, 33554944);
-                if (isSuccessResult == true)
+                if (isSuccessResult)
                 {
                     break;
                 }
@@ -84,7 +84,7 @@ namespace ProtocalLibComomon.Logic
             while (executeCount > 0)
             {
                 isSuccessResult = ReadDirectScannerData(equipment, 160);
-                if (isSuccessResult == true)
+                if (isSuccessResult)
                 {
                     break;
                 }
@@ -101,7 +101,7 @@ namespace ProtocalLibComomon.Logic
             while (executeCount > 0)
             {
                 isSuccessResult = ReadCXScannerData(equipment, 160);
-                if (isSuccessResult == true)
+                if (isSuccessResult)
                 {
                     break;
                 }
@@ -123,7 +123,7 @@ namespace ProtocalLibComomon.Logic
             {
                 byte[] bRead;
                 isSuccessResult = LCTMarsServerProxy.Instance.ReadData(out bRead, 33554432, 16, equipment.ControllerCustomName, (byte)equipment.OutputId, (ushort)equipment.Index, 1500, "", equipment.SenderIndex);
-                if (isSuccessResult == true && bRead != null && bRead.Length == 16)
+                if (isSuccessResult && bRead != null && bRead.Length == 16)
                 {
                     break;
                 }
@@ -141,7 +141,7 @@ namespace ProtocalLibComomon.Logic
             
             if (SelectedEquipmentManager.Instance.IsUServer)
             {
-                SelfTestReadUServer selfTestReadUServer = new SelfTestReadUServer((int)equipment.OutputId, (int)equipment.Index, (int)address,
+                SelfTestReadUServer selfTestReadUServer = new SelfTestReadUServer(equipment.OutputId, equipment.Index, (int)address,
                     ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID, dataLen);
                 strResult = UServerService.Instance.GetData(equipment.IpAddress, selfTestReadUServer);
 
@@ -167,14 +167,14 @@ namespace ProtocalLibComomon.Logic
 
                 if (XxControllerHwController.Instance.GetHwVersion(oXxDeviceInfo))
                 {
-                    SelfTestReadRequestCard selfTestReadRequestCard = new SelfTestReadRequestCard((int)equipment.OutputId, (int)equipment.Index, address, dataLen, 0,
+                    SelfTestReadRequestCard selfTestReadRequestCard = new SelfTestReadRequestCard(equipment.OutputId, equipment.Index, address, dataLen, 0,
                         ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
                     strResult = XxControllerSelfTestToolController.Instance.GetCardV1(equipment.IpAddress,
                         selfTestReadRequestCard);
                 }
                 else
                 {
-                    SelfTestReadRequestV1 selfTestReadRequestV1 = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, address, dataLen, 0, 0);
+                    SelfTestReadRequestV1 selfTestReadRequestV1 = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, address, dataLen, 0, 0);
                     strResult = XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress,
                         selfTestReadRequestV1, 150000);
                 }
@@ -199,8 +199,8 @@ namespace ProtocalLibComomon.Logic
         private bool ReadCXScannerData(AbstractEquipment equipment, uint address = 160, ushort dataLen = 256)
         {
             
-            SelfTestReadRequestV1 commandMessage = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, address,
-              (int)dataLen, 0, 0);
+            SelfTestReadRequestV1 commandMessage = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, address,
+              dataLen, 0, 0);
             var strResult= XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, commandMessage, 150000);
             if (strResult != null && strResult.Length > 0)
                 return true;
