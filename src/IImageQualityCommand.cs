@@ -21,7 +21,7 @@ namespace ProtocalLibComomon
         /// <summary>
         /// 读取扫描板EEPROM数据
         /// </summary>
-        Tuple<bool, byte[]> ReadScanBoardData(AbstractEquipment equipment, uint addr = 33554432,
+        Tuple<bool, byte[]> ReadScanBoardData(AbstractEquipment equipment, uint addr = 0x02000000,
             int packageLength = 512);
 
 

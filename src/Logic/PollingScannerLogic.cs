@@ -67,7 +67,7 @@ namespace ProtocalLibComomon.Logic
             bool isSuccessResult = false;
             while (executeCount > 0)
             {
-                isSuccessResult = ReadMXScannerData(equipment, 33554944);
+                isSuccessResult = ReadMXScannerData(equipment, 0x02000200);
                 if (isSuccessResult)
                 {
                     break;
@@ -83,7 +83,7 @@ namespace ProtocalLibComomon.Logic
             bool isSuccessResult = false;
             while (executeCount > 0)
             {
-                isSuccessResult = ReadDirectScannerData(equipment, 160);
+                isSuccessResult = ReadDirectScannerData(equipment, 0xA0);
                 if (isSuccessResult)
                 {
                     break;
@@ -100,7 +100,7 @@ namespace ProtocalLibComomon.Logic
             bool isSuccessResult = false;
             while (executeCount > 0)
             {
-                isSuccessResult = ReadCXScannerData(equipment, 160);
+                isSuccessResult = ReadCXScannerData(equipment, 0xA0);
                 if (isSuccessResult)
                 {
                     break;
@@ -122,7 +122,7 @@ namespace ProtocalLibComomon.Logic
             while (executeCount > 0)
             {
                 byte[] bRead;
-                isSuccessResult = LCTMarsServerProxy.Instance.ReadData(out bRead, 33554432, 16, equipment.ControllerCustomName, (byte)equipment.OutputId, (ushort)equipment.Index, 1500, "", equipment.SenderIndex);
+                isSuccessResult = LCTMarsServerProxy.Instance.ReadData(out bRead, 0x02000000, 16, equipment.ControllerCustomName, (byte)equipment.OutputId, (ushort)equipment.Index, 1500, "", equipment.SenderIndex);
                 if (isSuccessResult && bRead != null && bRead.Length == 16)
                 {
                     break;
@@ -135,7 +135,7 @@ namespace ProtocalLibComomon.Logic
        
 
 
-        private bool ReadMXScannerData(AbstractEquipment equipment, uint address = 33554944, int dataLen = 256)
+        private bool ReadMXScannerData(AbstractEquipment equipment, uint address = 0x02000200, int dataLen = 256)
         {
             string strResult = string.Empty;
             
@@ -186,7 +186,7 @@ namespace ProtocalLibComomon.Logic
             
         }
 
-        private bool ReadDirectScannerData(AbstractEquipment equipment, uint address=160, ushort dataLen=256)
+        private bool ReadDirectScannerData(AbstractEquipment equipment, uint address=0xA0, ushort dataLen=256)
         {
             byte[] bRead = FourthGenerationScanBoardAccessor.Instance.ReadDataWithOffsetAndDevice(address, dataLen,0, 
                 (ushort)equipment.Index, string.Empty, (byte)OutputPortType.DVI, 500);
@@ -196,7 +196,7 @@ namespace ProtocalLibComomon.Logic
                 return false;
         }
 
-        private bool ReadCXScannerData(AbstractEquipment equipment, uint address = 160, ushort dataLen = 256)
+        private bool ReadCXScannerData(AbstractEquipment equipment, uint address = 0xA0, ushort dataLen = 256)
         {
             
             SelfTestReadRequestV1 commandMessage = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, address,
